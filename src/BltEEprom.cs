@@ -35,6 +35,7 @@ namespace Intel.SSR.Formats.Blt
             }
             catch (Exception ex)
             {
+                fs.Close();
                 throw ex;
 
             }
