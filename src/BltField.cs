@@ -22,19 +22,18 @@ namespace Intel.SSR.Formats.Blt
         {
             // Data ends at the first 0xFF byte, the erased-EEPROM value; with no 0xFF the whole
             // buffer is used.
-            int actualBufferLenth = 0;
+            int actualBufferLength = 0;
             foreach (byte b in byteBuffer)
             {
                 if (b == 0xff)
                     break;
-                actualBufferLenth++;
+                actualBufferLength++;
             }
-            Byte[] newbytes = new Byte[actualBufferLenth];
-            Buffer.BlockCopy(byteBuffer, 0, newbytes, 0, actualBufferLenth);
+            Byte[] newbytes = new Byte[actualBufferLength];
+            Buffer.BlockCopy(byteBuffer, 0, newbytes, 0, actualBufferLength);
             ASCIIEncoding enc = new ASCIIEncoding();
-            string temp = enc.GetString(newbytes);
             // Only NUL padding at either end is removed, so {0x41,0x00,0x42,0xFF} gives "A\0B".
-            FieldValue = temp.Trim(new char[] { '\0' });
+            FieldValue = enc.GetString(newbytes).Trim(new char[] { '\0' });
             FieldName = fieldName;
         }
     }
