@@ -31,7 +31,7 @@ namespace Intel.SSR.Formats.Blt
             switch (type)
             {
                 case BltFieldTypes.Undefined:
-                    return null; ;
+                    return null;
                 case BltFieldTypes.FAB:
                     output = new BltFieldLocation(0x00, 1);
                     break;
